@@ -29,6 +29,19 @@ namespace ThinkGreen
             _appTitle = "Think Green";
         }
 
+        /// <summary>
+        /// Reads the current profile's settings, and hooks the main window's Print button and the
+        /// Print entry of each item's and attachment's right-click menu.
+        /// </summary>
+        public override void SetApplication(Application application)
+        {
+            base.SetApplication(application);
+            _settings.RegGroup = "Elneto Software Europa - " + _application.Session.CurrentProfileName;
+            _buttons.Insert(PrintButtonIndex, HookPrint(_application.ActiveExplorer().CommandBars[ExToolbarName], _printButton_Click));
+            _application.ItemContextMenuDisplay += delegate(CommandBar bar, Selection selection) { _itemButton = HookPrint(bar, _contextPrint_Click); };
+            _application.AttachmentContextMenuDisplay += delegate(CommandBar bar, AttachmentSelection attachments) { _attachButton = HookPrint(bar, _contextPrint_Click); };
+        }
+
         #region EventHandlers
         private void _contextPrint_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
@@ -72,6 +85,20 @@ namespace ThinkGreen
         }
 
         #region Methods
+        private static CommandBarButton HookPrint(CommandBar bar, _CommandBarButtonEvents_ClickEventHandler handler)
+        {
+            foreach (CommandBarControl control in bar.Controls)
+            {
+                if (control.TooltipText == ExPrintToolTip)
+                {
+                    CommandBarButton button = (CommandBarButton)control;
+                    button.Click += handler;
+                    return button;
+                }
+            }
+            return null;
+        }
+
         private void _printButton_Click(Microsoft.Office.Core.CommandBarButton Ctrl, ref bool CancelDefault)
         {
             CancelDefault = PrintClicked();

@@ -32,6 +32,7 @@ namespace ThinkGreen
             _settings.LoadSettings();
             chkEnabled.Checked = _settings.IsEnabled;
             txtConfirmationText.Text = _settings.ConfirmationText;
+            txtConfirmationText.Enabled = chkEnabled.Checked;
         }
 
         private void SaveData()
