@@ -3,7 +3,7 @@ using System;
 namespace SS.Europa.Common
 {
     /// <summary>
-    /// The keystroke that EuropaBase's keyboard hook hands to KeyPressed: Ctrl+P.
+    /// Passed to KeyPressed when EuropaBase's keyboard hook sees Ctrl+P.
     /// </summary>
     public class KeyboardHookEventArgs : EventArgs
     {
