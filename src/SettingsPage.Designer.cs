@@ -1,6 +1,6 @@
 namespace ThinkGreen
 {
-    partial class UC1
+    partial class SettingsPage
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -64,14 +64,14 @@ namespace ThinkGreen
             this.chkEnabled.UseVisualStyleBackColor = true;
             this.chkEnabled.CheckedChanged += new System.EventHandler(this.chkEnabled_CheckedChanged);
             // 
-            // UC1
+            // SettingsPage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grpSettings);
-            this.Name = "UC1";
+            this.Name = "SettingsPage";
             this.Size = new System.Drawing.Size(500, 350);
-            this.Load += new System.EventHandler(this.UserControl1_Load);
+            this.Load += new System.EventHandler(this.SettingsPage_Load);
             this.grpSettings.ResumeLayout(false);
             this.grpSettings.PerformLayout();
             this.ResumeLayout(false);

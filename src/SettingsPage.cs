@@ -11,7 +11,7 @@ using Office = Microsoft.Office.Core;
 namespace ThinkGreen
 {
     [PropertyPage("Think Green", "")]
-    public partial class UC1 : UserControl, IPropertyPage
+    public partial class SettingsPage : UserControl, IPropertyPage
     {
         private bool _isDirty;
         private AddInSettings _settings = new AddInSettings();
@@ -19,7 +19,7 @@ namespace ThinkGreen
         internal string RegGroup;
         private object m_ObjectLock = new object();
 
-        public UC1()
+        public SettingsPage()
         {
             InitializeComponent();
         }
@@ -27,7 +27,7 @@ namespace ThinkGreen
         /// <summary>
         /// Assigning the controls raises their change handlers, so loading can mark the page dirty.
         /// </summary>
-        private void UserControl1_Load(object sender, EventArgs e)
+        private void SettingsPage_Load(object sender, EventArgs e)
         {
             _settings.LoadSettings();
             chkEnabled.Checked = _settings.IsEnabled;
@@ -86,7 +86,7 @@ namespace ThinkGreen
         void IPropertyPage.ProfileName(string Name)
         {
             _profileName = Name;
-            // UserControl1_Load reads from this group, so it must be set before the page loads;
+            // SettingsPage_Load reads from this group, so it must be set before the page loads;
             // including the profile name keeps profiles apart.
             _settings.RegGroup = "Elneto Software Europa - " + _profileName;
         }
