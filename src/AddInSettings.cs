@@ -70,7 +70,7 @@ namespace ThinkGreen
         protected internal void LoadSettings()
         {
             // A missing value falls back to "0", so the prompt stays off until switched on.
-            if (SS.Europa.Common.ConfigStore.GetSetting(RegGroup, RegSection, RegEnabled, "0") == "1")
+            if (SS.Europa.Common.ConfigStore.GetSetting(RegGroup, RegSection, RegEnabled, DefaultEnabled) == "1")
             {
                 _isEnabled = true;
             }
