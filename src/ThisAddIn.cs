@@ -105,7 +105,7 @@ namespace ThinkGreen
         [System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "9.0.0.0"), System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never), System.Diagnostics.DebuggerNonUserCode]
         private void InitializeControls()
         {
-            this.CustomTaskPanes = new CustomTaskPaneCollection((IHostItemProvider)base.ItemProvider, base.HostContext, "CustomTaskPanes", this, "CustomTaskPanes");
+            this.CustomTaskPanes = new CustomTaskPaneCollection(base.ItemProvider, base.HostContext, "CustomTaskPanes", this, "CustomTaskPanes");
         }
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never), System.CodeDom.Compiler.GeneratedCode("Microsoft.VisualStudio.Tools.Office.ProgrammingModel.dll", "9.0.0.0"), System.Diagnostics.DebuggerNonUserCode]
         private void InitializeComponents()

@@ -98,7 +98,7 @@ namespace Microsoft.Office.Tools.Outlook
             get { return null; }
         }
 
-        protected object ItemProvider
+        protected IHostItemProvider ItemProvider
         {
             get { return null; }
         }
